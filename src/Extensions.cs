@@ -89,7 +89,7 @@ namespace TI_99_Asset_Cloud_Database
             "Error!",
             "Function not yet implemented!",
             "Not connected!\n\nMake sure you are connected to the internet.\nIf your connection is OK, the server may be down.\nIn this case: Please try again later.",
-            "",
+            "This user (you?) has been blocked by the administrator!\n\nPlease contact the forum administrator to clarify the matter.",
             "Your password hasn't been set yet!\n\nPlease enter a new password after confirmation of this message.\nThis password will be stored in an unrecoverable form, but you should not use the same one you are using on AA!",
             "Wrong Password!",
             "You entered a new or wrong password.\n\nPlease enter your CURRENT password after confirmation of this message.\nIf it was the correct password, your password will be changed.\n\nIf you did this in error, either just cancel the input, or enter a wrong password.",
@@ -110,9 +110,9 @@ namespace TI_99_Asset_Cloud_Database
         static bool IsDE = false;
         static IWin32Window ParentWindow = null;
 
-        public static void ShowMessage(MsgID MsgID)
+        public static DialogResult ShowMessage(MsgID MsgID)
         {
-            Message(ParentWindow, MsgID);
+            return Message(ParentWindow, MsgID);
         }
 
         public static void Init(bool IsGerman, IWin32Window ParentHandle)
@@ -121,33 +121,35 @@ namespace TI_99_Asset_Cloud_Database
             ParentWindow = ParentHandle;
         }
 
-        private static void Message(IWin32Window Handle, MsgID MessageID)
+        private static DialogResult Message(IWin32Window Handle, MsgID MessageID)
         {
             if (MessageID > MsgID.Invalid && MessageID < MsgID.ItemCount)
             {
-                Message(Handle, Messages[(int)MessageID - 1].Text, Messages[(int)MessageID - 1].Header);
+                return Message(Handle, Messages[(int)MessageID - 1].Text, Messages[(int)MessageID - 1].Header);
             }
+            return DialogResult.None;
         }
 
-        private static void Message(IWin32Window Handle, MsgID Text, MsgHdr Header)
+        private static DialogResult Message(IWin32Window Handle, MsgID Text, MsgHdr Header)
         {
-            MessageSL(Handle, Text, Header, IsDE);
+            return MessageSL(Handle, Text, Header, IsDE);
         }
 
-        private static void MessageSL(IWin32Window Handle, MsgID Text, MsgHdr Header, bool IsGerman)
+        private static DialogResult MessageSL(IWin32Window Handle, MsgID Text, MsgHdr Header, bool IsGerman)
         {
             if (Header > MsgHdr.Invalid && Header < MsgHdr.ItemCount
              && Text > MsgID.Invalid && Text < MsgID.ItemCount)
             {
                 try
                 {
-                    MessageBox.Show(Handle,
+                    return MessageBox.Show(Handle,
                                     IsGerman ? MessagesDE[(int)Text - 1] : MessagesEN[(int)Text - 1],
                                     IsGerman ? HeadersDE[(int)Header - 1] : HeadersEN[(int)Header - 1],
                                     MessageBoxButtons.OK, HeaderIcons[(int)Header - 1]);
                 }
                 catch { }
             }
+            return DialogResult.None;
         }
 
         public static DialogResult Question(IWin32Window Handle, MsgID MsgID, MessageBoxButtons Buttons, MessageBoxIcon Icon)
@@ -606,6 +608,31 @@ namespace TI_99_Asset_Cloud_Database
             {
                 e.Handled = LimitToList;
             }
+        }
+    }
+}
+
+namespace ExtensionMethods
+{
+    public static class Extensions
+    {
+        /// <summary> True when the value is one of the given values </summary>
+        public static bool In<T>(this T Value, params T[] Values)
+        {
+            return Values.Contains(Value);
+        }
+
+        /// <summary> The row's cell in the column of that name </summary>
+        public static DataGridViewCell FindCell(this DataGridViewRow Row, string ColumnName)
+        {
+            return Row.Cells[ColumnName];
+        }
+
+        /// <summary> The number the text holds, 0 when it holds none </summary>
+        public static int ToInt(this string Text)
+        {
+            int.TryParse(Text, out int Number);
+            return Number;
         }
     }
 }
