@@ -294,6 +294,13 @@ namespace TI_99_Asset_Cloud_Database
       Close();
     }
 
+    private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      // Mono validates every box before closing, not only the focused one as .NET does, and a lookup
+      // box whose text is not in its list refuses; closing drops unsaved input anyway.
+      e.Cancel = false;
+    }
+
     private void ReportAndExportToolStripMenuItem_Click(object sender, EventArgs e)
     { }
 

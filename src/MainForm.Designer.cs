@@ -1047,6 +1047,7 @@ namespace TI_99_Asset_Cloud_Database
             this.KeyPreview = true;
             this.MainMenuStrip = this.MainFormMenuStrip;
             this.Text = "TI-99 Asset Cloud Database";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.Shown += new System.EventHandler(this.MainForm_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
