@@ -94,9 +94,14 @@ namespace TI_99_Asset_Cloud_Database
             }, new DataTable());
         }
 
+        private static object QueryValue(string Sql, params object[] Args)
+        {
+            return Run(Connection => Command(Connection, Sql, Args).ExecuteScalar(), null);
+        }
+
         private static long QueryNumber(string Sql, params object[] Args)
         {
-            object Value = Run(Connection => Command(Connection, Sql, Args).ExecuteScalar(), null);
+            object Value = QueryValue(Sql, Args);
             return (Value == null || Value is DBNull) ? 0 : Convert.ToInt64(Value);
         }
 
@@ -176,8 +181,7 @@ namespace TI_99_Asset_Cloud_Database
         /// <summary> The server's UTC time, empty while it cannot be reached </summary>
         public static string GetSystemTime()
         {
-            object Time = Run(Connection => Command(Connection, "SELECT UTC_TIMESTAMP()", new object[0]).ExecuteScalar(), null);
-            return Time is DateTime UtcTime ? UtcTime.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty;
+            return QueryValue("SELECT UTC_TIMESTAMP()") is DateTime UtcTime ? UtcTime.ToString("yyyy-MM-dd HH:mm:ss") : string.Empty;
         }
 
         #region User data
