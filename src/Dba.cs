@@ -153,6 +153,16 @@ namespace TI_99_Asset_Cloud_Database
             return Row == null ? string.Empty : Row.Field<string>("Info");
         }
 
+        /// <summary> After one row was written, reads the user's row again, so that Usr answers what is stored </summary>
+        private static bool UserWritten(int Rows, string Alias)
+        {
+            if (Rows == 1)
+            {
+                _ = Usr.GetUserData(Alias);
+            }
+            return Rows == 1;
+        }
+
         #endregion Private Methods
 
         #region Public Methods
@@ -193,22 +203,22 @@ namespace TI_99_Asset_Cloud_Database
 
         public static bool SetUserPass(string Alias, string PassHash)
         {
-            return Execute("UPDATE users SET UserPass = @p1 WHERE UserAlias = @p0", Alias, PassHash) == 1;
+            return UserWritten(Execute("UPDATE users SET UserPass = @p1 WHERE UserAlias = @p0", Alias, PassHash), Alias);
         }
 
         public static bool SetUserLastLogin(string Alias)
         {
-            return Execute("UPDATE users SET LastLogin = UTC_TIMESTAMP() WHERE UserAlias = @p0", Alias) == 1;
+            return UserWritten(Execute("UPDATE users SET LastLogin = UTC_TIMESTAMP() WHERE UserAlias = @p0", Alias), Alias);
         }
 
         public static bool SetUserLang(string Alias, string Language)
         {
-            return Execute("UPDATE users SET UserLang = @p1 WHERE UserAlias = @p0", Alias, Language) == 1;
+            return UserWritten(Execute("UPDATE users SET UserLang = @p1 WHERE UserAlias = @p0", Alias, Language), Alias);
         }
 
         public static bool SetUserMail(string Alias, string Mail)
         {
-            return Execute("UPDATE users SET UserMail = @p1 WHERE UserAlias = @p0", Alias, Mail) == 1;
+            return UserWritten(Execute("UPDATE users SET UserMail = @p1 WHERE UserAlias = @p0", Alias, Mail), Alias);
         }
 
         #endregion User data

@@ -364,6 +364,11 @@ namespace TI_99_Asset_Cloud_Database.Tests
                 Assert.Equal("deu", Db.Exec("SELECT UserLang FROM users WHERE UserAlias = 'tuser'"));
                 Assert.Equal("Verbunden", Txt.GetText(Txt.TxtID.Connected));
                 Assert.Equal("deu", app.Get<ComboBox>("UserDataLanguageComboBox").Text);
+                Assert.Equal("tuser@example.org", app.Get<TextBox>("UserDataEmailTextBox").Text);
+
+                Assert.True(Usr.SetUserPass(Tools.HashPass("password2")));
+                Assert.Equal(Tools.HashPass("password2"), Usr.GetUserPass());
+                Assert.True(Usr.SetUserPass(Tools.HashPass(Db.Password)));
 
                 app.Handle("ViewPasswordPictureBox_Click");
                 Assert.Equal('\0', app.Get<TextBox>("UserDataPasswordTextBox").PasswordChar);
