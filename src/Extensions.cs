@@ -458,6 +458,7 @@ namespace TI_99_Asset_Cloud_Database
 
             DialogResult dialogResult = form.ShowDialog(caller);
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 

@@ -518,6 +518,8 @@ namespace TI_99_Asset_Cloud_Database
     private void ExperimentalPictureBox_LoadCompleted(object sender, AsyncCompletedEventArgs e)
     {
       listBox1.Items.Clear();
+      if (e.Error != null) return;
+
       listBox1.Items.Add(string.Format("Size (px) x: {0}, y: {1}",
                                        ExperimentalPictureBox.Image.Width,
                                        ExperimentalPictureBox.Image.Height));
@@ -555,10 +557,10 @@ namespace TI_99_Asset_Cloud_Database
       {
         try
         {
-          // If conversion fails the box keeps the image it showed before.
+          // If conversion fails the box shows no image.
           CartDataIconPictureBox.Image = (Image)new ImageConverter().ConvertFrom(cv.Value);
         }
-        catch { }
+        catch { CartDataIconPictureBox.Image = null; }
       }
       else
         CartDataIconPictureBox.Image = null;
@@ -618,6 +620,9 @@ namespace TI_99_Asset_Cloud_Database
     /// </summary>
     private void CartDataIconPictureBox_LoadCompleted(object sender, AsyncCompletedEventArgs e)
     {
+      // A file that did not load as an image is neither measured nor marked for upload.
+      if (e.Error != null) return;
+
       PictureBox ds = sender as PictureBox;
       Image pb = ds.Image;
 
@@ -719,7 +724,7 @@ namespace TI_99_Asset_Cloud_Database
           // Shrunk by one pixel so the right and bottom grid lines fall inside the cell bounds.
           rc.Width--;
           rc.Height--;
-          var pen = new Pen(new SolidBrush(dg.GridColor));
+          var pen = new Pen(dg.GridColor);
 
           // Same threshold as the row loader: text shorter than five characters means no icon.
           if ((e.Value == null) || (e.Value.ToString().Length < 5))
@@ -727,17 +732,20 @@ namespace TI_99_Asset_Cloud_Database
             // No image data for row, fill cell with cells default background color
             var sb = new SolidBrush(e.CellStyle.BackColor);
             e.Graphics.FillRectangle(sb, rc);
+            sb.Dispose();
           }
           else
           {
             // Draw image from DB blob
             var im = (Image)new ImageConverter().ConvertFrom(e.Value);
             e.Graphics.DrawImage(im, rc);
+            im.Dispose();
           }
 
           // Draw now the grid lines also for this "faked" image cell (only bottom and right)
           e.Graphics.DrawLine(pen, rc.Left, rc.Bottom, rc.Right, rc.Bottom);
           e.Graphics.DrawLine(pen, rc.Right, rc.Top, rc.Right, rc.Bottom);
+          pen.Dispose();
 
           // Event handled
           e.Handled = true;

@@ -79,6 +79,7 @@ namespace TI_99_Asset_Cloud_Database
                             EnableTabChanges = true;
                             MainTabControl.SelectedTab = LoginTabPage;
                             EnableTabChanges = false;
+                            CurrentMode = NewMode;
                             SetButtonsAndMenus();
                             StateControlTimer.Enabled = true;
                             break;

@@ -184,7 +184,7 @@ namespace TI_99_Asset_Cloud_Database
                     Can = (CurrentUserlevel >= UserLevel.Super);
                     break;
                 case UserAction.DeleteData:
-                    Can = (CurrentUserlevel >= UserLevel.User);
+                    Can = (CurrentUserlevel >= UserLevel.Super);
                     break;
                 default:
                     Can = false;

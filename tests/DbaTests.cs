@@ -68,10 +68,10 @@ namespace TI_99_Asset_Cloud_Database.Tests
         public void UserLevelsGrantTheirActions()
         {
             Assert.True(Usr.GetUserData("tuser"));
-            Assert.True(Usr.UserCan(Usr.UserAction.AddRequest) && Usr.UserCan(Usr.UserAction.DeleteData));
-            Assert.False(Usr.UserCan(Usr.UserAction.EditData) || Usr.UserCan(Usr.UserAction.PerformMaintenance));
+            Assert.True(Usr.UserCan(Usr.UserAction.AddRequest));
+            Assert.False(Usr.UserCan(Usr.UserAction.EditData) || Usr.UserCan(Usr.UserAction.PerformMaintenance) || Usr.UserCan(Usr.UserAction.DeleteData));
             Assert.True(Usr.GetUserData("tsuper"));
-            Assert.True(Usr.UserCan(Usr.UserAction.AddData) && Usr.UserCan(Usr.UserAction.PerformMaintenance));
+            Assert.True(Usr.UserCan(Usr.UserAction.AddData) && Usr.UserCan(Usr.UserAction.PerformMaintenance) && Usr.UserCan(Usr.UserAction.DeleteData));
         }
     }
 }

@@ -57,6 +57,10 @@ namespace TI_99_Asset_Cloud_Database.Tests
                 foreach (string item in new[] { "DisksToolStripMenuItem", "MiscellanousToolStripMenuItem", "MaintenanceToolStripMenuItem" })
                     Assert.True(app.Get<ToolStripMenuItem>(item).Enabled, item);
                 Assert.True(app.Get<ToolStripLabel>("PebCardsToolStripLabel").Enabled);
+
+                app.SetMode("AM_Disconnected");
+                Assert.False(app.Get<ToolStripMenuItem>("ViewToolStripMenuMainItem").Enabled);
+                Assert.False(app.Get<ToolStripLabel>("PebCardsToolStripLabel").Enabled);
             });
             App.Run(app =>
             {
@@ -210,8 +214,7 @@ namespace TI_99_Asset_Cloud_Database.Tests
                 Assert.Equal(new Size(8, 6), app.Get<PictureBox>("CartDataIconPictureBox").Image.Size);
                 Assert.Equal("Test variant", app.Get<DataGridView>("CartVariantsDataGridView").Rows[0].Cells["Info"].Value);
                 Assert.False(app.Get<Button>("CartDataSaveButton").Enabled);
-                Assert.False(app.Get<Button>("CartDataAddButton").Enabled);
-                Assert.True(app.Get<Button>("CartDataDeleteButton").Enabled);
+                Assert.False(app.Get<Button>("CartDataAddButton").Enabled || app.Get<Button>("CartDataDeleteButton").Enabled);
             });
         }
 
