@@ -164,7 +164,7 @@ namespace TI_99_Asset_Cloud_Database
             this.AuthorListDataGridView = new System.Windows.Forms.DataGridView();
             this.GromListDataGridView = new System.Windows.Forms.DataGridView();
             this.ExperimentalPictureBox = new System.Windows.Forms.PictureBox();
-            this.listBox1 = new System.Windows.Forms.ListBox();
+            this.ExperimentalInfoListBox = new System.Windows.Forms.ListBox();
             this.StateControlTimer = new System.Windows.Forms.Timer(this.components);
             this.ClockTimer = new System.Windows.Forms.Timer(this.components);
             this.NotificationTimer = new System.Windows.Forms.Timer(this.components);
@@ -984,7 +984,7 @@ namespace TI_99_Asset_Cloud_Database
             // ExperimentalTabPage
             //
             this.ExperimentalTabPage.Controls.Add(this.ExperimentalPictureBox);
-            this.ExperimentalTabPage.Controls.Add(this.listBox1);
+            this.ExperimentalTabPage.Controls.Add(this.ExperimentalInfoListBox);
             this.ExperimentalTabPage.Text = "Experimental";
             //
             // VendorListDataGridView
@@ -1017,10 +1017,10 @@ namespace TI_99_Asset_Cloud_Database
             this.ExperimentalPictureBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.ExperimentalPictureBox_DragDrop);
             this.ExperimentalPictureBox.DragEnter += new System.Windows.Forms.DragEventHandler(this.ExperimentalPictureBox_DragEnter);
             //
-            // listBox1
+            // ExperimentalInfoListBox
             //
-            this.listBox1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.listBox1.Width = 320;
+            this.ExperimentalInfoListBox.Dock = System.Windows.Forms.DockStyle.Right;
+            this.ExperimentalInfoListBox.Width = 320;
             //
             // StateControlTimer
             //
@@ -1397,7 +1397,7 @@ namespace TI_99_Asset_Cloud_Database
         private System.Windows.Forms.DataGridView AuthorListDataGridView;
         private System.Windows.Forms.DataGridView GromListDataGridView;
         private System.Windows.Forms.PictureBox ExperimentalPictureBox;
-        private System.Windows.Forms.ListBox listBox1;
+        private System.Windows.Forms.ListBox ExperimentalInfoListBox;
         private System.Windows.Forms.Timer StateControlTimer;
         private System.Windows.Forms.Timer ClockTimer;
         private System.Windows.Forms.Timer NotificationTimer;

@@ -517,20 +517,20 @@ namespace TI_99_Asset_Cloud_Database
 
     private void ExperimentalPictureBox_LoadCompleted(object sender, AsyncCompletedEventArgs e)
     {
-      listBox1.Items.Clear();
+      ExperimentalInfoListBox.Items.Clear();
       if (e.Error != null) return;
 
-      listBox1.Items.Add(string.Format("Size (px) x: {0}, y: {1}",
+      ExperimentalInfoListBox.Items.Add(string.Format("Size (px) x: {0}, y: {1}",
                                        ExperimentalPictureBox.Image.Width,
                                        ExperimentalPictureBox.Image.Height));
 
-      listBox1.Items.Add(string.Format("Resolution (dpi) x: {0}, y: {1}",
+      ExperimentalInfoListBox.Items.Add(string.Format("Resolution (dpi) x: {0}, y: {1}",
                                        Math.Round(ExperimentalPictureBox.Image.HorizontalResolution, 0),
                                        Math.Round(ExperimentalPictureBox.Image.VerticalResolution, 0)));
 
       var byteArray = (byte[])(new ImageConverter()).ConvertTo(ExperimentalPictureBox.Image, typeof(byte[]));
       // Shows the raw length of the image bytes next to the zipped length.
-      listBox1.Items.Add(string.Format("Length (bytes): {0}, zip'ed: {1}",
+      ExperimentalInfoListBox.Items.Add(string.Format("Length (bytes): {0}, zip'ed: {1}",
                                        byteArray.Length, Tools.ByteArrayZIP(byteArray).Length));
 
     }
@@ -623,19 +623,19 @@ namespace TI_99_Asset_Cloud_Database
       // A file that did not load as an image is neither measured nor marked for upload.
       if (e.Error != null) return;
 
-      PictureBox ds = sender as PictureBox;
-      Image pb = ds.Image;
+      PictureBox pb = sender as PictureBox;
+      Image im = pb.Image;
 
       // Present image data
       CartDataIconInfoLabel.Text =
-          string.Format("{0} x {1}, ", pb.Width, pb.Height) +
-          string.Format("{0} x {1} dpi, ", Math.Round(pb.HorizontalResolution, 0),
-                                           Math.Round(pb.VerticalResolution, 0)) +
-          string.Format("{0} Bytes ({1})", ((byte[])new ImageConverter().ConvertTo(pb, typeof(byte[]))).Length,
-                                           new ImageFormatConverter().ConvertToString(pb.RawFormat));
+          string.Format("{0} x {1}, ", im.Width, im.Height) +
+          string.Format("{0} x {1} dpi, ", Math.Round(im.HorizontalResolution, 0),
+                                           Math.Round(im.VerticalResolution, 0)) +
+          string.Format("{0} Bytes ({1})", ((byte[])new ImageConverter().ConvertTo(im, typeof(byte[]))).Length,
+                                           new ImageFormatConverter().ConvertToString(im.RawFormat));
 
       // Not jpg generates warning
-      if (pb.RawFormat.Guid != System.Drawing.Imaging.ImageFormat.Jpeg.Guid)
+      if (im.RawFormat.Guid != System.Drawing.Imaging.ImageFormat.Jpeg.Guid)
         Msg.ShowMessage(Msg.MsgID.JpgPreferred);
 
       // Save is enabled only for users with the EditData right.

@@ -390,7 +390,7 @@ namespace TI_99_Asset_Cloud_Database.Tests
                     Assert.Contains(app.Get<DataGridView>(grid).Rows.Cast<DataGridViewRow>(),
                         row => row.Cells["Name"].Value.Equals(grid == "GromListDataGridView" ? Constants.NoGROM : Constants.Unknown));
 
-                var box = app.Get<ListBox>("listBox1");
+                var box = app.Get<ListBox>("ExperimentalInfoListBox");
                 app.Call("ExperimentalPictureBox_DragDrop", app.Get<PictureBox>("ExperimentalPictureBox"), FileDrop(Db.JpegFile(Color.Orange)));
                 App.WaitFor(() => box.Items.Count == 3);
                 Assert.Equal("Size (px) x: 8, y: 6", box.Items[0]);
