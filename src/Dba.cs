@@ -158,7 +158,7 @@ namespace TI_99_Asset_Cloud_Database
         {
             if (Rows == 1)
             {
-                _ = Usr.GetUserData(Alias);
+                Usr.GetUserData(Alias);
             }
             return Rows == 1;
         }

@@ -504,7 +504,7 @@ namespace TI_99_Asset_Cloud_Database
 
             do
             {
-                cnt = UnZip.Read(buf, 0, 4096);
+                cnt = UnZip.Read(buf, 0, buf.Length);
                 if (cnt > 0)
                 {
                     UnPacked.Write(buf, 0, cnt);
@@ -567,7 +567,7 @@ namespace TI_99_Asset_Cloud_Database
         {
             /* Check if Backspace was pressed. */
             string text;
-            if (e.KeyChar == (char)8) /* Backspace key. */
+            if (e.KeyChar == (char)Keys.Back) /* Backspace key. */
             {
                 if (cb.SelectionStart <= 1) /* Cleared the combobox. */
                 {

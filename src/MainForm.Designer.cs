@@ -1145,7 +1145,7 @@ namespace TI_99_Asset_Cloud_Database
                 }
                 else
                 {
-                    _ = Msg.ShowMessage(Msg.MsgID.ChangePassword);
+                    Msg.ShowMessage(Msg.MsgID.ChangePassword);
                     string OldPassword = string.Empty;
                     if (Tools.InputBox(this, Txt.GetText(Txt.TxtID.HdrEnterPassword), Txt.GetText(Txt.TxtID.EnterPassword), true, ref OldPassword) == System.Windows.Forms.DialogResult.OK)
                     {
@@ -1155,7 +1155,7 @@ namespace TI_99_Asset_Cloud_Database
                             {
                                 if (Usr.SetUserPass(Tools.HashPass(this.UserDataPasswordTextBox.Text)))
                                 {
-                                    _ = Msg.ShowMessage(Msg.MsgID.PasswordChanged);
+                                    Msg.ShowMessage(Msg.MsgID.PasswordChanged);
                                     this.EraseAutoLogin(true);
                                 }
                             }
@@ -1199,7 +1199,7 @@ namespace TI_99_Asset_Cloud_Database
                 {
                     if (Dba.AddVendor(NewVendor))
                     {
-                        _ = Dba.CheckDirtyCache();
+                        Dba.CheckDirtyCache();
                         System.Collections.Generic.List<string> VendorList = Dba.GetVendorNameList();
                         string ExistingVendor = this.CartDataVendorComboBox.Text;
                         this.CartDataVendorComboBox.Items.Clear();
@@ -1232,7 +1232,7 @@ namespace TI_99_Asset_Cloud_Database
                 {
                     if (Dba.AddAuthor(NewAuthor))
                     {
-                        _ = Dba.CheckDirtyCache();
+                        Dba.CheckDirtyCache();
                         this.CartDataAuthorComboBox.Items.Clear();
                         this.CartDataAuthorComboBox.Items.AddRange(Dba.GetAuthorNameList().ToArray());
                         this.CartDataAuthorComboBox.Text = NewAuthor;
@@ -1246,7 +1246,7 @@ namespace TI_99_Asset_Cloud_Database
         {
             System.Windows.Forms.Cursor SaveCursor = System.Windows.Forms.Cursor.Current;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            _ = Dba.GetOwnCartList(this.CartNamesDataGridView, this.CartDataSearchTextBox.Text);
+            Dba.GetOwnCartList(this.CartNamesDataGridView, this.CartDataSearchTextBox.Text);
             System.Windows.Forms.Cursor.Current = SaveCursor;
         }
 

@@ -141,7 +141,7 @@ namespace TI_99_Asset_Cloud_Database
 
         if (SOFSave_DGV != null)
         {
-          foreach (var dgc in SOFSave_DGV.Columns) (dgc as DataGridViewColumn).SortMode = DataGridViewColumnSortMode.Programmatic;
+          foreach (DataGridViewColumn dgc in SOFSave_DGV.Columns) dgc.SortMode = DataGridViewColumnSortMode.Programmatic;
         }
 
         SOFSave_DGV = null;
@@ -421,7 +421,7 @@ namespace TI_99_Asset_Cloud_Database
 
       // Relies on the order of Modes: only modes whose value is at or above AM_Cartridge check the
       // cache, so reordering the enum changes which modes do so.
-      if ((int)CurrentMode >= (int)Modes.AM_Cartridge)
+      if (CurrentMode >= Modes.AM_Cartridge)
       {
         if (Dba.CheckDirtyCache())
           SetNotification(Txt.GetText(Txt.TxtID.CacheReloaded));
@@ -528,7 +528,7 @@ namespace TI_99_Asset_Cloud_Database
                                        Math.Round(ExperimentalPictureBox.Image.HorizontalResolution, 0),
                                        Math.Round(ExperimentalPictureBox.Image.VerticalResolution, 0)));
 
-      var byteArray = (byte[])(new ImageConverter()).ConvertTo(ExperimentalPictureBox.Image, typeof(byte[]));
+      var byteArray = (byte[])new ImageConverter().ConvertTo(ExperimentalPictureBox.Image, typeof(byte[]));
       // Shows the raw length of the image bytes next to the zipped length.
       ExperimentalInfoListBox.Items.Add(string.Format("Length (bytes): {0}, zip'ed: {1}",
                                        byteArray.Length, Tools.ByteArrayZIP(byteArray).Length));

@@ -34,7 +34,7 @@ namespace TI_99_Asset_Cloud_Database
         private readonly HelpForm Help = new HelpForm();
 
         private DataGridViewColumn SOFSave_DGVCol;
-        private System.ComponentModel.ListSortDirection SOFSave_LSD;
+        private ListSortDirection SOFSave_LSD;
         private DataGridView SOFSave_DGV;
         private int SOFSave_Row = -1;
         private int SOFSave_Col = -1;
@@ -274,7 +274,7 @@ namespace TI_99_Asset_Cloud_Database
                                     {
                                         Msg.ShowMessage(MsgID.UnknownUser);
                                     }
-                                };
+                                }
                             }
                             LoggingIn = false;
                         }
