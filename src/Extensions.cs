@@ -200,13 +200,6 @@ namespace TI_99_Asset_Cloud_Database
 
     }
 
-
-
-
-
-
-
-
     public static class Txt
     {
         public enum TxtID
@@ -536,20 +529,6 @@ namespace TI_99_Asset_Cloud_Database
         {
             SendMessage(hWnd, WM_SETREDRAW, true, 0);
         }
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 
         /// <summary>
         /// Autocomplete function for a combobox, optionally forcing entries to be from the list.

@@ -4,15 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Runtime.InteropServices.ComTypes;
 using System.Security.Principal;
 using System.Windows.Forms;
 using TI_99_Asset_Cloud_Database.Properties;
-using System.Runtime.InteropServices;
-using System.Runtime.CompilerServices;
-using MySqlX.XDevAPI.Relational;
 using static TI_99_Asset_Cloud_Database.HelpForm;
-using TI_99_Asset_Cloud_Database;
 using ExtensionMethods;
 using static TI_99_Asset_Cloud_Database.Tools;
 using static TI_99_Asset_Cloud_Database.Dba;
@@ -61,9 +56,6 @@ namespace TI_99_Asset_Cloud_Database
             BusyStateToolStripStatusLabel.BackColor = IsBusy ? Color.Blue : DefaultBackColor;
             Application.DoEvents();
         }
-
-
-
 
         private void SetMode(Modes NewMode)
         {
