@@ -1,4 +1,3 @@
-using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 
 namespace TI_99_Asset_Cloud_Database

@@ -430,7 +430,7 @@ namespace TI_99_Asset_Cloud_Database
                 UserDataToolStripMenuItem.Enabled = Usr.UserCan(Usr.UserAction.EditUserData);
                 MyRequestsToolStripMenuItem.Enabled = Usr.UserCan(Usr.UserAction.AddRequest);
 
-                if ((Usr.UserLevel)Enum.Parse(typeof(Usr.UserLevel), Usr.GetUserLevel()) >= Usr.UserLevel.Super)
+                if (Usr.GetUserLevelEnum() >= Usr.UserLevel.Super)
                 {
                     DisksToolStripMenuItem.Enabled = true;
                     DisksToolStripLabel.Enabled    = true;
