@@ -340,6 +340,7 @@ namespace TI_99_Asset_Cloud_Database
             // CartridgesTabPage
             //
             this.CartridgesTabPage.Controls.Add(this.CartSplitContainer);
+            this.CartridgesTabPage.Controls.Add(this.CartSearchFlowLayoutPanel);
             this.CartridgesTabPage.Size = new System.Drawing.Size(1092, 620);
             this.CartridgesTabPage.Text = "Cartridges";
             //
@@ -387,7 +388,6 @@ namespace TI_99_Asset_Cloud_Database
             //
             this.CartSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CartSplitContainer.Panel1.Controls.Add(this.CartNamesDataGridView);
-            this.CartSplitContainer.Panel1.Controls.Add(this.CartSearchFlowLayoutPanel);
             this.CartSplitContainer.Panel2.Controls.Add(this.CartDataTabControl);
             this.CartSplitContainer.Panel2.Controls.Add(this.CartDataModeLabel);
             this.CartSplitContainer.Panel2.Controls.Add(this.CartDataButtonsFlowLayoutPanel);

@@ -317,6 +317,7 @@ namespace TI_99_Asset_Cloud_Database
       else if (e.KeyCode == Keys.F1)
       {
         ShowDeepContextualHelp();
+        e.Handled = true;
       }
       else if (((e.KeyCode == Keys.Tab) || (e.KeyCode == Keys.Next) || (e.KeyCode == Keys.Prior)) && e.Control)
       {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -154,7 +155,7 @@ namespace TI_99_Asset_Cloud_Database.Tests
                 Assert.Equal("Test List Other", grid.Rows.Cast<DataGridViewRow>().Single().Cells["Title"].Value);
 
                 search.Text = "List Mi";
-                app.Form.ActiveControl = search;
+                search.Focus();
                 app.Handle("MainForm_KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("Test List Mine", grid.Rows.Cast<DataGridViewRow>().Single().Cells["Title"].Value);
 
@@ -422,6 +423,13 @@ namespace TI_99_Asset_Cloud_Database.Tests
                 app.SetMode("AM_Cartridge");
                 app.Handle("MainForm_KeyDown", new KeyEventArgs(Keys.F1));
                 Assert.Equal(Text("CartridgesMainData"), Shown());
+                help.Close();
+                var rarity = app.Get<ComboBox>("CartDataRarityComboBox");
+                rarity.Focus();
+                // F1 handed to the focused box as the message loop hands a key press (WM_KEYDOWN); showing the help takes the focus
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(rarity, new object[] { Message.Create(rarity.Handle, 0x100, (IntPtr)Keys.F1, IntPtr.Zero) });
+                Assert.Equal(Text("CartridgesMainDataRarity"), Shown());
                 app.Get<TabControl>("CartDataTabControl").SelectedTab = app.Get<TabPage>("CartDataSubTabPageCartVariantData");
                 app.Handle("MainForm_KeyDown", new KeyEventArgs(Keys.F1));
                 Assert.Equal(Text("CartridgesVariantData"), Shown());
